@@ -1,0 +1,38 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[System.Serializable]
+public class BACKBUTTONSCRIPT : MonoBehaviour
+{
+    public ONorOFFSCRIPT highSSCRIPT;
+
+    public ONorOFFSCRIPT mainBGpic;
+
+    public ONorOFFSCRIPT storepicbg;
+
+    Ray ray;
+    RaycastHit rayCastHit;
+
+    public virtual void Update()
+    {
+        if (Input.GetMouseButtonUp(0))
+        {
+            ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+            if (Physics.Raycast(ray, out rayCastHit))
+            {
+                //send back to title somehow if ray gets hit
+                if (rayCastHit.transform.name == "backarrowbutton")
+                {
+                    mainBGpic.enablebutton();
+                    highSSCRIPT.enablebutton();
+                    storepicbg.disablebutton();                 
+                }
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

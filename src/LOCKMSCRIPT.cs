@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Lock overlay that removes itself once Char4Bought is at least 1, both at load and after a
+/// purchase during play.
+/// </summary>
+[Serializable]
+public class LOCKMSCRIPT : MonoBehaviour
+{
+    public virtual void Awake()
+    {
+        if (PlayerPrefs.GetInt("Char4Bought") >= 1)
+        {
+            Destroy(gameObject);
+        }
+    }
+
+    public virtual void Start() { }
+
+    public virtual void FixedUpdate()
+    {
+        if (PlayerPrefs.GetInt("Char4Bought") >= 1)
+        {
+            Destroy(gameObject);
+        }
+    }
+}

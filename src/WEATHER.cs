@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class WEATHER : MonoBehaviour {
+
+	private Animator animator;
+
+	
+	
+	
+	void Awake()
+	{
+		animator = (Animator)GetComponent ("Animator");
+	
+	}
+	
+	
+
+// Use this for initialization
+		void Start () {
+		
+		}
+		
+		// Update is called once per frame
+
+		void Update () {
+		
+		}
+/// <summary>
+/// Each method only sets its animator flag to true; nothing here ever clears one.
+/// </summary>
+void raining()
+	{animator.SetBool ("RaiN", true);
+	}
+	void snowing()
+	{animator.SetBool ("SnoW", true);
+	}
+	void blizz()
+	{animator.SetBool ("BlizzarD", true);
+	}
+	
+void fiRe()
+	{animator.SetBool ("FirE", true);
+	}
+}
