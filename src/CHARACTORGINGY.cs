@@ -657,7 +657,7 @@ public class CHARACTORGINGY : MonoBehaviour {
 		hittTbutTon.enablebutton ();
 
 	}
-	IEnumerator BossDead(){
+	public IEnumerator BossDead(){
 		boss1enabled = false;
 		if (PlayerPrefs.GetInt ("EnableLevel3") >= 1) {
 			movegingy=false;
@@ -828,7 +828,7 @@ public class CHARACTORGINGY : MonoBehaviour {
 	/// WaitForSeconds resumes no earlier than the next frame, so the gumdrop rides with gingy for
 	/// at least one frame before being freed.
 	/// </summary>
-	IEnumerator LanchGumDrops(){
+	public IEnumerator LanchGumDrops(){
 		Rigidbody2D Gumdroplaunch;
 		Gumdroplaunch =Instantiate(Gumdropobj, Gumdroppos.transform.position, Gumdroppos.transform.rotation) as Rigidbody2D;
 		Gumdroplaunch.transform.parent = gingy.transform;

@@ -40,7 +40,7 @@ public class MONSTERTRUCKSCRIPT : MonoBehaviour {
 	/// <summary>
 	/// Each state method sets one of the three animator flags and clears the other two.
 	/// </summary>
-	void truckjump()
+	public void truckjump()
 	{inair=true;
 		
 		animator.SetBool ("Tjump", true); 
@@ -48,7 +48,7 @@ public class MONSTERTRUCKSCRIPT : MonoBehaviour {
 		animator.SetBool ("Tidle", false);
 	}
 	
-	void truckfall()
+	public void truckfall()
 	{
 		animator.SetBool ("Tfall", true);
 		animator.SetBool ("Tjump", false);
@@ -56,7 +56,7 @@ public class MONSTERTRUCKSCRIPT : MonoBehaviour {
 		
 	}
 	
-	void truckidle()
+	public void truckidle()
 	{audio.pitch=pitch1;
 		pitch2=pitch1;
 		animator.SetBool ("Tidle", true);

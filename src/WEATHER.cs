@@ -28,17 +28,17 @@ public class WEATHER : MonoBehaviour {
 /// <summary>
 /// Each method only sets its animator flag to true; nothing here ever clears one.
 /// </summary>
-void raining()
+public void raining()
 	{animator.SetBool ("RaiN", true);
 	}
-	void snowing()
+	public void snowing()
 	{animator.SetBool ("SnoW", true);
 	}
-	void blizz()
+	public void blizz()
 	{animator.SetBool ("BlizzarD", true);
 	}
 	
-void fiRe()
+public void fiRe()
 	{animator.SetBool ("FirE", true);
 	}
 }

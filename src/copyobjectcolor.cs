@@ -78,7 +78,7 @@ public class copyobjectcolor : MonoBehaviour {
 	/// The fade starts only above 0.75, so a faded sprite will not fade again until originalcolor
 	/// resets it.
 	/// </summary>
-	void shade()
+	public void shade()
 	{if(rEd > 0.75f)
 		 {fadethings=true;}
 		
@@ -86,7 +86,7 @@ public class copyobjectcolor : MonoBehaviour {
 		GetComponent<SpriteRenderer> ().color = add;
 	}
 	
-	void originalcolor()
+	public void originalcolor()
 	{
 		rEd=1.0f;
 		bLue=1.0f;
@@ -95,7 +95,7 @@ public class copyobjectcolor : MonoBehaviour {
 		GetComponent<SpriteRenderer> ().color = change;
 	}
 	
-	void Redcolor()
+	public void Redcolor()
 	{
 		rEd=1.0f;
 		bLue=0;

@@ -70,7 +70,7 @@ void Update()
 	/// Applies the current values and arms fadethings, so Update greys the sprite on the next
 	/// frame.
 	/// </summary>
-	void shade()
+	public void shade()
 	{
 		fadethings=true;
 		Color add = new Color(rEd, bLue, gReen);
@@ -78,7 +78,7 @@ void Update()
 		
 	}
 	
-	void originalcolor()
+	public void originalcolor()
 	{
 		rEd=1.0f;
 		bLue=1.0f;

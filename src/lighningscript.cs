@@ -40,11 +40,11 @@ public class lighningscript : MonoBehaviour {
 
 		}
 	
-void sunny()
+public void sunny()
 	{animator.SetBool ("SuN", true);
 	}
 	
-	void lightning()
+	public void lightning()
 	{animator.SetBool ("LightninG", true);
 	}
 }

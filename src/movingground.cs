@@ -24,7 +24,7 @@ public class movingground : MonoBehaviour {
 	/// <summary>
 	/// Each call adds 0.38 to playback speed. For example, 1.0 becomes 1.76 after two calls.
 	/// </summary>
-	void Add2groundSpeeD()
+	public void Add2groundSpeeD()
 	{movinganimations.speed=movinganimations.speed+0.38f;
 	}
 }

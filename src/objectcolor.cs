@@ -77,7 +77,7 @@ public class objectcolor : MonoBehaviour {
 	/// The fade starts only above 0.75, so a faded sprite will not fade again until originalcolor
 	/// resets it.
 	/// </summary>
-	void shade()
+	public void shade()
 	{if(rEd > 0.75f)
 		 {fadethings=true;}
 		
@@ -85,7 +85,7 @@ public class objectcolor : MonoBehaviour {
 		GetComponent<SpriteRenderer> ().color = add;
 	}
 	
-	void originalcolor()
+	public void originalcolor()
 	{
 		rEd=1.0f;
 		bLue=1.0f;
@@ -94,7 +94,7 @@ public class objectcolor : MonoBehaviour {
 		GetComponent<SpriteRenderer> ().color = change;
 	}
 	
-	void Redcolor()
+	public void Redcolor()
 	{
 		rEd=1.0f;
 		bLue=0;
