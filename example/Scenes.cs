@@ -223,7 +223,7 @@ public static class Scenes
         gingy.AddComponent<SpriteRenderer>();
         gingy.AddComponent<Animator>();
         gingy.AddComponent<AudioSource>();
-        gingy.AddComponent<Rigidbody2D>().mass = 4;
+        gingy.AddComponent<Rigidbody2D>().mass = 3;
         var g = gingy.AddComponent<CHARACTORGINGY>();
         g.gingy = gingy.transform;
         // He stands on his feet; candy hits his body and head, which the power-ups switch off.
