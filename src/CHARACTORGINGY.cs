@@ -204,10 +204,40 @@ public class CHARACTORGINGY : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Called by name from InvokeRepeating, so renaming it stops count.
+	/// Called by name from InvokeRepeating, so renaming it stops count. The checks on count are
+	/// here, so that each runs once on its tick: the light show and a boss come at 45.
 	/// </summary>
 	void time(){
 		count ++;
+		if(count==45){
+			fadeground1.lightshowactive = true;
+			fadegrass1.lightshowactive = true;
+			fadeclouds1.lightshowactive = true;
+			fademountains1.lightshowactive = true;
+			fadeground2.lightshowactive = true;
+			fadegrass2.lightshowactive = true;
+			fadeclouds2.lightshowactive = true;
+			fademountains2.lightshowactive = true;
+			cc1.lightshowactive = true;
+			cc2.lightshowactive = true;
+			hcandy1.lightshowactive = true;
+			hcandy2.lightshowactive = true;
+			loli1.lightshowactive = true;
+			loli2.lightshowactive = true;
+			mint1.lightshowactive = true;
+			mint2.lightshowactive = true;
+			suck1.lightshowactive = true;
+			suck2.lightshowactive = true;
+			lightshow();
+			stopcandy();
+			StartCoroutine(bossmode());
+		}
+		// count ticks once per second, so speed2 goes 6.5, 9, 11.5 and so on, 40 s apart: BossDead
+		// sets count back to 0 after each boss.
+		if (count==40){
+			addspeed ();
+			groundscript.Add2groundSpeeD ();
+		}
 	}
 	void FixedUpdate(){
 	}
@@ -343,35 +373,6 @@ public class CHARACTORGINGY : MonoBehaviour {
 		}
 
 
-		if(count==45){
-			fadeground1.lightshowactive = true;
-			fadegrass1.lightshowactive = true;
-			fadeclouds1.lightshowactive = true;
-			fademountains1.lightshowactive = true;
-			fadeground2.lightshowactive = true;
-			fadegrass2.lightshowactive = true;
-			fadeclouds2.lightshowactive = true;
-			fademountains2.lightshowactive = true;
-			cc1.lightshowactive = true;
-			cc2.lightshowactive = true;
-			hcandy1.lightshowactive = true;
-			hcandy2.lightshowactive = true;
-			loli1.lightshowactive = true;
-			loli2.lightshowactive = true;
-			mint1.lightshowactive = true;
-			mint2.lightshowactive = true;
-			suck1.lightshowactive = true;
-			suck2.lightshowactive = true;
-			lightshow();
-			
-		}
-		// count ticks once per second via time(). Resetting it in the same frame makes this run
-		// once per 40 ticks, so speed2 goes 6.5, 9, 11.5 and so on.
-		if (count==40){
-			addspeed ();
-			groundscript.Add2groundSpeeD ();
-			count=0;
-		}
 		if (movegingy==true){
 			if(gingy.position.x>-6f){
 			// Slides gingy left at 2 units/s until x is no more than -6. The last frame may
@@ -922,8 +923,8 @@ public class CHARACTORGINGY : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This is not a Unity message, so count only ticks after it is called. The first tick comes
-	/// after 1 s, then one each second, and each further call adds another schedule.
+	/// Run once when the object is loaded, right before Start, as UnityScript runs code written
+	/// outside any function. The first tick comes after 1 s, then one each second.
 	/// </summary>
 	public void Main(){
 
