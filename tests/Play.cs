@@ -8,7 +8,7 @@ using UnityEngine;
 // temporary file and a seeded Random.
 public abstract class Play : IDisposable
 {
-    readonly string prefs = Path.Combine(Path.GetTempPath(), "playerprefs-" + Guid.NewGuid() + ".txt");
+    readonly string prefsFile = Path.Combine(Path.GetTempPath(), "playerprefs-" + Guid.NewGuid() + ".txt");
 
     static Play()
     {
@@ -17,13 +17,13 @@ public abstract class Play : IDisposable
 
     protected Play()
     {
-        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefsFile);
         UnityEngine.Random.InitState(1);
     }
 
     public void Dispose()
     {
-        File.Delete(prefs);
+        File.Delete(prefsFile);
     }
 
     protected static void Load(string scene, int seed = 1, params string[] prefs)
