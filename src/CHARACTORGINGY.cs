@@ -232,8 +232,8 @@ public class CHARACTORGINGY : MonoBehaviour {
 			stopcandy();
 			StartCoroutine(bossmode());
 		}
-		// count ticks once per second, so speed2 goes 6.5, 9, 11.5 and so on, 40 s apart: BossDead
-		// sets count back to 0 after each boss.
+		// count ticks once per second: speed2 rises by 2.5 at 40, and again when a boss is beaten,
+		// where BossDead sets count back to 0, so the next rise comes 40 s after each boss.
 		if (count==40){
 			addspeed ();
 			groundscript.Add2groundSpeeD ();
