@@ -138,16 +138,10 @@ namespace UnityEngine
         public Vector3 size = new Vector3(1, 1, 1);
     }
 
+    // A ray from a screen point, looking along +z.
     public struct Ray
     {
         public Vector3 origin;
-        public Vector3 direction;
-
-        public Ray(Vector3 origin, Vector3 direction)
-        {
-            this.origin = origin;
-            this.direction = direction;
-        }
     }
 
     public struct RaycastHit
@@ -188,7 +182,7 @@ namespace UnityEngine
         public Ray ScreenPointToRay(Vector3 point)
         {
             var at = transform.position;
-            return new Ray(new Vector3(at.x + (point.x - Screen.width / 2f) * UnitsPerPixel, at.y + (point.y - Screen.height / 2f) * UnitsPerPixel, at.z), new Vector3(0, 0, 1));
+            return new Ray { origin = new Vector3(at.x + (point.x - Screen.width / 2f) * UnitsPerPixel, at.y + (point.y - Screen.height / 2f) * UnitsPerPixel, at.z) };
         }
 
         public Vector3 WorldToScreenPoint(Vector3 point)
