@@ -43,8 +43,8 @@ public class GREENBOXSCRIPT : MonoBehaviour
     }
 
     /// <summary>
-    /// Each physics step re-reads the saved flags and puts click=1, mousepressed=1 on every enabled
-    /// level, so the next tap counts as a second press and turns them off.
+    /// Each physics step re-reads the saved flags and lights every enabled level, so that a tap on
+    /// its button turns it off.
     /// </summary>
     public virtual void FixedUpdate()
     {
@@ -52,64 +52,57 @@ public class GREENBOXSCRIPT : MonoBehaviour
         {
             greENbox1.enablebutton();
             box1 = true;
-            click = 1;
-            mousepressed = 1;
         }
         if (PlayerPrefs.GetInt("EnableLevel2") >= 1)
         {
             greENbox2.enablebutton();
             box2 = true;
-            click = 1;
-            mousepressed = 1;
         }
         if (PlayerPrefs.GetInt("EnableLevel3") >= 1)
         {
             greENbox3.enablebutton();
             box3 = true;
-            click = 1;
-            mousepressed = 1;
         }
         if (PlayerPrefs.GetInt("EnableLevel4") >= 1)
         {
             greENbox4.enablebutton();
             box4 = true;
-            click = 1;
-            mousepressed = 1;
         }
     }
 
     public virtual void Update()
     {
-        // Every tap raises mousepressed, and the whole tap state resets once it reaches 2.
+        // Each tap that hits an object raises mousepressed; the tap state resets in the same frame.
         if (pressenable && Input.GetMouseButtonUp(0))
         {
             ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-            mousepressed++;
             if (Physics.Raycast(ray, out rayCastHit))
             {
-                // A level can be switched on only while click is 0 and only if it has been bought.
-                if (rayCastHit.transform.name == "Enable_object_button1" && click == 0 && PlayerPrefs.GetInt("Level1Bought") >= 1)
+                mousepressed++;
+                // A level can be switched on only while it is off and only if it has been bought;
+                // click marks the tap that switched it on.
+                if (rayCastHit.transform.name == "Enable_object_button1" && !box1 && PlayerPrefs.GetInt("Level1Bought") >= 1)
                 {
                     box1 = true;
                     PlayerPrefs.SetInt("EnableLevel1", 1);
                     greENbox1.enablebutton();
                     click = 1;
                 }
-                if (rayCastHit.transform.name == "Enable_object_button2" && click == 0 && PlayerPrefs.GetInt("Level2Bought") >= 1)
+                if (rayCastHit.transform.name == "Enable_object_button2" && !box2 && PlayerPrefs.GetInt("Level2Bought") >= 1)
                 {
                     box2 = true;
                     PlayerPrefs.SetInt("EnableLevel2", 1);
                     greENbox2.enablebutton();
                     click = 1;
                 }
-                if (rayCastHit.transform.name == "Enable_object_button3" && click == 0 && PlayerPrefs.GetInt("Level3Bought") >= 1)
+                if (rayCastHit.transform.name == "Enable_object_button3" && !box3 && PlayerPrefs.GetInt("Level3Bought") >= 1)
                 {
                     box3 = true;
                     PlayerPrefs.SetInt("EnableLevel3", 1);
                     greENbox3.enablebutton();
                     click = 1;
                 }
-                if (rayCastHit.transform.name == "Enable_object_button4" && click == 0 && PlayerPrefs.GetInt("Level4Bought") >= 1)
+                if (rayCastHit.transform.name == "Enable_object_button4" && !box4 && PlayerPrefs.GetInt("Level4Bought") >= 1)
                 {
                     box4 = true;
                     PlayerPrefs.SetInt("EnableLevel4", 1);
@@ -118,34 +111,32 @@ public class GREENBOXSCRIPT : MonoBehaviour
                 }
             }
         }
-        // Turning off happens on a second press while click is set. After the first tap in a cycle
-        // switches a level on, FixedUpdate then primes the next tap to switch it off.
-        if (box1 && click >= 1 && mousepressed == 2)
+        // A tap on the button of a level that was already on turns that level off.
+        if (box1 && click == 0 && mousepressed == 1 && rayCastHit.transform.name == "Enable_object_button1")
         {
             PlayerPrefs.SetInt("EnableLevel1", 0);
             greENbox1.disablebutton();
             box1 = false;
         }
-        if (box2 && click >= 1 && mousepressed == 2)
+        if (box2 && click == 0 && mousepressed == 1 && rayCastHit.transform.name == "Enable_object_button2")
         {
             PlayerPrefs.SetInt("EnableLevel2", 0);
             greENbox2.disablebutton();
             box2 = false;
         }
-        if (box3 && click >= 1 && mousepressed == 2)
+        if (box3 && click == 0 && mousepressed == 1 && rayCastHit.transform.name == "Enable_object_button3")
         {
             PlayerPrefs.SetInt("EnableLevel3", 0);
             greENbox3.disablebutton();
             box3 = false;
         }
-        if (box4 && click >= 1 && mousepressed == 2)
+        if (box4 && click == 0 && mousepressed == 1 && rayCastHit.transform.name == "Enable_object_button4")
         {
             PlayerPrefs.SetInt("EnableLevel4", 0);
             greENbox4.disablebutton();
             box4 = false;
         }
-        // Resetting here means the counter only runs 0, 1, 2 and then returns to 0.
-        if (mousepressed == 2)
+        if (mousepressed == 1)
         {
             click = 0;
             mousepressed = 0;

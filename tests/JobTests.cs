@@ -90,6 +90,14 @@ public class JobTests : Play
         Run("tap Enable_object_button1");
         Assert.Equal(0, PlayerPrefs.GetInt("EnableLevel1"));
         Assert.False(Live("greenbox1"));
+        // Each button toggles its own level, whatever was tapped before and whatever else is on.
+        Run("tap artbox2", "tap yepbox", "wait 0.04", "tap coins", "tap Enable_object_button1", "tap Enable_object_button2", "tap coins", "wait 0.04");
+        Assert.Equal(1, PlayerPrefs.GetInt("EnableLevel1"));
+        Assert.Equal(1, PlayerPrefs.GetInt("EnableLevel2"));
+        Run("tap Enable_object_button1");
+        Assert.Equal(0, PlayerPrefs.GetInt("EnableLevel1"));
+        Assert.Equal(1, PlayerPrefs.GetInt("EnableLevel2"));
+        Assert.True(Live("greenbox2"));
     }
 
     [Theory]
