@@ -44,8 +44,10 @@ public class ATTACKBUTTON : MonoBehaviour {
 				{
 				StartCoroutine(Gingyscript.LanchGumDrops());
 				
-				// Shrinks by 0.15 on x and y; the release branch adds the same 0.15 back, so
-				// keepsize stops a release without a press from growing it.
+				// Shrinks by 0.15 on x and y unless still shrunk from a press released off it; the
+				// release branch adds the same 0.15 back, so keepsize stops a release without a
+				// press from growing it.
+				if (keepsize == false)
 				transform.localScale+= new Vector3(-0.15f,-0.15f,0);
 					keepsize = true;
 					

@@ -257,6 +257,12 @@ public class JobTests : Play
         Assert.False(Live("candyspawner") || Live("hitbuttton"));
         Survive(7);
         Assert.True(Live("hitbuttton"));
+        // A press released off the button leaves it shrunk once, however often it is pressed so.
+        var button = Get<ATTACKBUTTON>("hitbuttton").transform;
+        PressOff("hitbuttton");
+        Survive(2.1);
+        PressOff("hitbuttton");
+        Assert.Equal(0.85f, button.localScale.x, 3);
         Survive(20, attack: true, until: () => !Live("Boss1(Clone)"));
         Assert.False(Live("Boss1(Clone)"));
         Assert.Equal(1, PlayerPrefs.GetInt("GINGYcoins"));

@@ -53,6 +53,16 @@ public abstract class Play : IDisposable
 
     protected static int Score() => int.Parse(Text("score").Split(' ')[1]);
 
+    // Pressed over the object for a frame, then released off it, 100 px to its left.
+    protected static void PressOff(string name)
+    {
+        var at = Camera.main.WorldToScreenPoint(GameObject.Find(name).transform.position);
+        Host.SetInput(at, true);
+        Host.RunFrame();
+        Host.SetInput(at + new Vector3(-100, 0, 0), false);
+        Host.RunFrame();
+    }
+
     // Runs frames until the condition holds, for at most that long.
     protected static bool WaitFor(Func<bool> condition, double seconds)
     {
