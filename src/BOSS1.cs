@@ -279,10 +279,11 @@ public class BOSS1 : MonoBehaviour {
 			boss1health-= 1;
 			
 				StartCoroutine(limb1.HeadDAMAGE());	
-			}
 			
+			// Only the hit that takes health to zero starts the defeat.
 			if (boss1health <= 0)
 			StartCoroutine(bossdefeated());
+			}
 		}
 
 
@@ -291,13 +292,15 @@ public class BOSS1 : MonoBehaviour {
 		
 		public IEnumerator bossdefeated () {
 		
-			if (ballpower){
+			// The ball and the burst destroy themselves before their flag is cleared, so each is
+			// looked for only while it is still there.
+			if (ballpower && GameObject.Find("B1Energy_ball(Clone)") != null){
 			
 				b1Eball = ((B1EBALL)(GameObject.Find("B1Energy_ball(Clone)").GetComponent(typeof(B1EBALL))));	
 				b1Eball.destroyEball();
 			}
 			
-			if (burstpower)
+			if (burstpower && GameObject.Find("b1Burst(Clone)") != null)
 			{
 				b1Eburst = ((B1EBALL)(GameObject.Find("b1Burst(Clone)").GetComponent(typeof(B1EBALL))));	
 				b1Eburst.destroyEball();

@@ -263,7 +263,14 @@ public class JobTests : Play
         Survive(2.1);
         PressOff("hitbuttton");
         Assert.Equal(0.85f, button.localScale.x, 3);
-        Survive(20, attack: true, until: () => !Live("Boss1(Clone)"));
+        // The last hit lands after the ball or burst has gone but before its flag is cleared,
+        // and one more hit follows it.
+        var boss = Get<BOSS1>("Boss1(Clone)");
+        Survive(20, attack: true, until: () => boss.boss1health == 1);
+        Survive(30, until: () => boss.ballpower && !Live("B1Energy_ball(Clone)") || boss.burstpower && !Live("b1Burst(Clone)"));
+        boss.bossdamaged();
+        boss.bossdamaged();
+        Survive(2, until: () => !Live("Boss1(Clone)"));
         Assert.False(Live("Boss1(Clone)"));
         Assert.Equal(1, PlayerPrefs.GetInt("GINGYcoins"));
         Assert.Equal(11.5f, gingy.speed2);
