@@ -47,7 +47,11 @@ public class FIREBUTTONSCRIPT : MonoBehaviour
 				gameObject = (GameObject)Instantiate(rockeTLuncher, launcherpos.transform.position, launcherpos.transform.rotation);
 				gameObject.transform.parent = launcherpos;
 				TimesHiT++;
-				transform.localScale = transform.localScale + new Vector3(-0.15f, -0.15f, 0f);
+				// A button still shrunk from a press released off it is not shrunk again.
+				if (!keepsize)
+				{
+					transform.localScale = transform.localScale + new Vector3(-0.15f, -0.15f, 0f);
+				}
 				keepsize = true;
 				rEd = 0.75f;
 				bLue = 0.75f;
