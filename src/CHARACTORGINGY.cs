@@ -525,6 +525,7 @@ public class CHARACTORGINGY : MonoBehaviour {
 			lolip2.originalspeed ();
 			reDmint1.originalspeed ();
 			greEnmint2.originalspeed ();
+			suCka1.originalspeed ();
 			suCka2.originalspeed ();
 			car.originalspeed ();
 			hydrant.originalspeed ();
@@ -554,7 +555,7 @@ public class CHARACTORGINGY : MonoBehaviour {
 				yield return new WaitForSeconds(1);
 				GameObject deadmenu;
 				deadmenu=Instantiate(ExiTmenu) as GameObject;
-				ExiTmenu.transform.position = new Vector2 (-0.04941444f, 0.1f);
+				deadmenu.transform.position = new Vector2 (-0.04941444f, 0.1f);
 				yield return new WaitForSeconds(0.3f);
 				Highssscore.enablebutton();
 				scorepref.transform.position =new Vector2(0,-2.23f);
@@ -616,7 +617,7 @@ public class CHARACTORGINGY : MonoBehaviour {
 				yield return new WaitForSeconds(1);
 				GameObject deadmenu;
 				deadmenu=Instantiate(ExiTmenu) as GameObject;
-				ExiTmenu.transform.position = new Vector2 (-0.04941444f, 0.1f);
+				deadmenu.transform.position = new Vector2 (-0.04941444f, 0.1f);
 				yield return new WaitForSeconds(0.3f);
 				Highssscore.enablebutton();
 				scorepref.transform.position =new Vector2(0,-2.23f);
