@@ -63,13 +63,13 @@ public class CHANGECHARACTER : MonoBehaviour
                 case TouchPhase.Ended:
                     // Only horizontal distance counts; vertical movement is dropped by zeroing y
                     // before taking the magnitude.
-                    float num4 = (new Vector3(touch.position.x, 0f, 0f) - new Vector3(startPos.x, 0f, 0f)).magnitude;
+                    float swipeDistX = (new Vector3(touch.position.x, 0f, 0f) - new Vector3(startPos.x, 0f, 0f)).magnitude;
                     // Short drags at or under minSwipeDistX end the touch with no change.
-                    if (!(num4 > minSwipeDistX))
+                    if (!(swipeDistX > minSwipeDistX))
                     {
                         break;
                     }
-                    float num5 = Mathf.Sign(touch.position.x - startPos.x);
+                    float swipeDirection = Mathf.Sign(touch.position.x - startPos.x);
                     // The ray uses Input.mousePosition, not the touch position, so the hit test
                     // depends on the platform mirroring the touch into the mouse position.
                     ray = Camera.main.ScreenPointToRay(Input.mousePosition);
@@ -77,13 +77,13 @@ public class CHANGECHARACTER : MonoBehaviour
                     {
                         // Swiping right steps back through the list and swiping left steps
                         // forward; wrap-around is done in UPDATEcharacter.
-                        if (num5 > 0f)
+                        if (swipeDirection > 0f)
                         {
                             charIDnumber--;
                             UPDATEcharacter();
                             rightswipe = true;
                         }
-                        else if (num5 < 0f)
+                        else if (swipeDirection < 0f)
                         {
                             charIDnumber++;
                             UPDATEcharacter();

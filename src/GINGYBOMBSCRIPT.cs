@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using Boo.Lang;
 
 [Serializable]
 public class GINGYBOMBSCRIPT : MonoBehaviour
@@ -43,10 +41,10 @@ public class GINGYBOMBSCRIPT : MonoBehaviour
 	{
 		// Moves the gumdrops object, not necessarily this one, by thespeed each physics step; the
 		// sideways drift is per step, not per second.
-		var ___x = gumdrops.transform.position.x + thespeed;
-		var ___vector1 = gumdrops.transform.position;
-		___vector1.x = ___x;
-		gumdrops.transform.position = ___vector1;
+		var x = gumdrops.transform.position.x + thespeed;
+		var position = gumdrops.transform.position;
+		position.x = x;
+		gumdrops.transform.position = position;
 		if (!arch)
 		{
 			// Until arch is set, gravity drops by 10 every physics step, pushing the bomb upward
