@@ -34,18 +34,16 @@ public class FIREBUTTONSCRIPT : MonoBehaviour
 
 	public virtual void Update()
 	{
-		GameObject gameObject = null;
-
 		if (Input.GetMouseButtonDown(0))
 		{
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 
 			// Raycast is 3D, so the button needs a 3D collider named firebutton. TimesHiT up to 2
 			// allows three rockets.
-			if (Physics.Raycast(ray, out rayCastHit) && (!(rayCastHit.transform.name != "firebutton")) && (!(TimesHiT > 2)) && canSHOOT)
+			if (Physics.Raycast(ray, out rayCastHit) && rayCastHit.transform.name == "firebutton" && TimesHiT <= 2 && canSHOOT)
 			{
-				gameObject = (GameObject)Instantiate(rockeTLuncher, launcherpos.transform.position, launcherpos.transform.rotation);
-				gameObject.transform.parent = launcherpos;
+				GameObject launcher = (GameObject)Instantiate(rockeTLuncher, launcherpos.transform.position, launcherpos.transform.rotation);
+				launcher.transform.parent = launcherpos;
 				TimesHiT++;
 				// A button still shrunk from a press released off it is not shrunk again.
 				if (!keepsize)
@@ -73,7 +71,7 @@ public class FIREBUTTONSCRIPT : MonoBehaviour
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 
 			// Size and colour come back only if the release also lands on the button.
-			if (Physics.Raycast(ray, out rayCastHit) && (!(rayCastHit.transform.name != "firebutton")) && keepsize)
+			if (Physics.Raycast(ray, out rayCastHit) && rayCastHit.transform.name == "firebutton" && keepsize)
 			{
 				transform.localScale = transform.localScale + new Vector3(0.15f, 0.15f, 0f);
 				rEd = 1f;
