@@ -47,7 +47,7 @@ public class BOSS1 : MonoBehaviour {
 
 		// Requires a scene object named "Gingy_charactor" carrying CHARACTORGINGY, since this
 		// script calls its BossDead when the boss is defeated.
-		gingyscript  = ((CHARACTORGINGY)(GameObject.Find("Gingy_charactor").GetComponent(typeof(CHARACTORGINGY))));		
+		gingyscript  = (CHARACTORGINGY)GameObject.Find("Gingy_charactor").GetComponent(typeof(CHARACTORGINGY));		
 		// The coin total is read once here, and bossdefeated saves this cached value plus one.
 		gInycoin = PlayerPrefs.GetInt("GINGYcoins");		
 		animator = (Animator)GetComponent("Animator");
@@ -296,13 +296,13 @@ public class BOSS1 : MonoBehaviour {
 			// looked for only while it is still there.
 			if (ballpower && GameObject.Find("B1Energy_ball(Clone)") != null){
 			
-				b1Eball = ((B1EBALL)(GameObject.Find("B1Energy_ball(Clone)").GetComponent(typeof(B1EBALL))));	
+				b1Eball = (B1EBALL)GameObject.Find("B1Energy_ball(Clone)").GetComponent(typeof(B1EBALL));	
 				b1Eball.destroyEball();
 			}
 			
 			if (burstpower && GameObject.Find("b1Burst(Clone)") != null)
 			{
-				b1Eburst = ((B1EBALL)(GameObject.Find("b1Burst(Clone)").GetComponent(typeof(B1EBALL))));	
+				b1Eburst = (B1EBALL)GameObject.Find("b1Burst(Clone)").GetComponent(typeof(B1EBALL));	
 				b1Eburst.destroyEball();
 			}
 

@@ -64,12 +64,11 @@ public class ENEMYCANDY : MonoBehaviour
 	public virtual IEnumerator SpawncandyOBJ()
 	{
 		int enemyIndex = UnityEngine.Random.Range(0, cAndyenemies.Length);
-		// Int Range excludes the maximum, so x is 0 to 4, giving delays of 0.5, 1, 0, 0.1 and 0.25
-		// s, averaging 0.37 s.
+		// Int Range excludes the maximum, so randtime is 0 to 4, giving delays of 0.5, 1, 0, 0.1
+		// and 0.25 s, averaging 0.37 s.
 		int randtime = UnityEngine.Random.Range(0, 5);
-		int x = randtime;
 
-		if (x == 0)
+		if (randtime == 0)
 		{
 			// Position and rotation are read after the wait, so a moving spawnarea spawns at its
 			// position at that moment.
@@ -77,25 +76,25 @@ public class ENEMYCANDY : MonoBehaviour
 			enemyIndex = UnityEngine.Random.Range(0, cAndyenemies.Length);
 			Instantiate(cAndyenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 1)
+		else if (randtime == 1)
 		{
 			yield return new WaitForSeconds(1f);
 			enemyIndex = UnityEngine.Random.Range(0, cAndyenemies.Length);
 			Instantiate(cAndyenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 2)
+		else if (randtime == 2)
 		{
 			// No yield on this path: the enemy is created in the same frame the coroutine starts.
 			enemyIndex = UnityEngine.Random.Range(0, cAndyenemies.Length);
 			Instantiate(cAndyenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 3)
+		else if (randtime == 3)
 		{
 			yield return new WaitForSeconds(0.1f);
 			enemyIndex = UnityEngine.Random.Range(0, cAndyenemies.Length);
 			Instantiate(cAndyenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 4)
+		else if (randtime == 4)
 		{
 			yield return new WaitForSeconds(0.25f);
 			enemyIndex = UnityEngine.Random.Range(0, cAndyenemies.Length);
@@ -108,32 +107,31 @@ public class ENEMYCANDY : MonoBehaviour
 		// Same five delays as SpawncandyOBJ, drawn from deadcityenemies.
 		int enemyIndex = UnityEngine.Random.Range(0, deadcityenemies.Length);
 		int randtime = UnityEngine.Random.Range(0, 5);
-		int x = randtime;
 
-		if (x == 0)
+		if (randtime == 0)
 		{
 			yield return new WaitForSeconds(0.5f);
 			enemyIndex = UnityEngine.Random.Range(0, deadcityenemies.Length);
 			Instantiate(deadcityenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 1)
+		else if (randtime == 1)
 		{
 			yield return new WaitForSeconds(1f);
 			enemyIndex = UnityEngine.Random.Range(0, deadcityenemies.Length);
 			Instantiate(deadcityenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 2)
+		else if (randtime == 2)
 		{
 			enemyIndex = UnityEngine.Random.Range(0, deadcityenemies.Length);
 			Instantiate(deadcityenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 3)
+		else if (randtime == 3)
 		{
 			yield return new WaitForSeconds(0.1f);
 			enemyIndex = UnityEngine.Random.Range(0, deadcityenemies.Length);
 			Instantiate(deadcityenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 4)
+		else if (randtime == 4)
 		{
 			yield return new WaitForSeconds(0.25f);
 			enemyIndex = UnityEngine.Random.Range(0, deadcityenemies.Length);
@@ -146,32 +144,31 @@ public class ENEMYCANDY : MonoBehaviour
 		// Same five delays as SpawncandyOBJ, drawn from alienenemies.
 		int enemyIndex = UnityEngine.Random.Range(0, alienenemies.Length);
 		int randtime = UnityEngine.Random.Range(0, 5);
-		int x = randtime;
 
-		if (x == 0)
+		if (randtime == 0)
 		{
 			yield return new WaitForSeconds(0.5f);
 			enemyIndex = UnityEngine.Random.Range(0, alienenemies.Length);
 			Instantiate(alienenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 1)
+		else if (randtime == 1)
 		{
 			yield return new WaitForSeconds(1f);
 			enemyIndex = UnityEngine.Random.Range(0, alienenemies.Length);
 			Instantiate(alienenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 2)
+		else if (randtime == 2)
 		{
 			enemyIndex = UnityEngine.Random.Range(0, alienenemies.Length);
 			Instantiate(alienenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 3)
+		else if (randtime == 3)
 		{
 			yield return new WaitForSeconds(0.1f);
 			enemyIndex = UnityEngine.Random.Range(0, alienenemies.Length);
 			Instantiate(alienenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 4)
+		else if (randtime == 4)
 		{
 			yield return new WaitForSeconds(0.25f);
 			enemyIndex = UnityEngine.Random.Range(0, alienenemies.Length);
@@ -184,32 +181,31 @@ public class ENEMYCANDY : MonoBehaviour
 		// Same five delays as SpawncandyOBJ, drawn from jungleenemies.
 		int enemyIndex = UnityEngine.Random.Range(0, jungleenemies.Length);
 		int randtime = UnityEngine.Random.Range(0, 5);
-		int x = randtime;
 
-		if (x == 0)
+		if (randtime == 0)
 		{
 			yield return new WaitForSeconds(0.5f);
 			enemyIndex = UnityEngine.Random.Range(0, jungleenemies.Length);
 			Instantiate(jungleenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 1)
+		else if (randtime == 1)
 		{
 			yield return new WaitForSeconds(1f);
 			enemyIndex = UnityEngine.Random.Range(0, jungleenemies.Length);
 			Instantiate(jungleenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 2)
+		else if (randtime == 2)
 		{
 			enemyIndex = UnityEngine.Random.Range(0, jungleenemies.Length);
 			Instantiate(jungleenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 3)
+		else if (randtime == 3)
 		{
 			yield return new WaitForSeconds(0.1f);
 			enemyIndex = UnityEngine.Random.Range(0, jungleenemies.Length);
 			Instantiate(jungleenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 4)
+		else if (randtime == 4)
 		{
 			yield return new WaitForSeconds(0.25f);
 			enemyIndex = UnityEngine.Random.Range(0, jungleenemies.Length);
@@ -222,32 +218,31 @@ public class ENEMYCANDY : MonoBehaviour
 		// Same five delays as SpawncandyOBJ, drawn from highwayenemies.
 		int enemyIndex = UnityEngine.Random.Range(0, highwayenemies.Length);
 		int randtime = UnityEngine.Random.Range(0, 5);
-		int x = randtime;
 
-		if (x == 0)
+		if (randtime == 0)
 		{
 			yield return new WaitForSeconds(0.5f);
 			enemyIndex = UnityEngine.Random.Range(0, highwayenemies.Length);
 			Instantiate(highwayenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 1)
+		else if (randtime == 1)
 		{
 			yield return new WaitForSeconds(1f);
 			enemyIndex = UnityEngine.Random.Range(0, highwayenemies.Length);
 			Instantiate(highwayenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 2)
+		else if (randtime == 2)
 		{
 			enemyIndex = UnityEngine.Random.Range(0, highwayenemies.Length);
 			Instantiate(highwayenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 3)
+		else if (randtime == 3)
 		{
 			yield return new WaitForSeconds(0.1f);
 			enemyIndex = UnityEngine.Random.Range(0, highwayenemies.Length);
 			Instantiate(highwayenemies[enemyIndex], spawnarea.transform.position, spawnarea.transform.rotation);
 		}
-		else if (x == 4)
+		else if (randtime == 4)
 		{
 			yield return new WaitForSeconds(0.25f);
 			enemyIndex = UnityEngine.Random.Range(0, highwayenemies.Length);

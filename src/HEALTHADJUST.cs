@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using Boo.Lang;
 
 [Serializable]
 public class HEALTHADJUST : MonoBehaviour

@@ -28,7 +28,7 @@ public class HEALTHBUTTONSCRIPT : MonoBehaviour
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			// Matches the spawned icon by its clone name, and only while POWERactivated is 0, so a
 			// power-up cannot be used while another is active.
-			if (Physics.Raycast(ray, out rayCastHit) && ((UnityEngine.Object) rayCastHit.transform).name == "healthicon(Clone)" && PlayerPrefs.GetInt("POWERactivated") == 0)
+			if (Physics.Raycast(ray, out rayCastHit) && rayCastHit.transform.name == "healthicon(Clone)" && PlayerPrefs.GetInt("POWERactivated") == 0)
 			{
 				Gingyscript.PlayerHealthbar();
 				destroyurself();

@@ -28,7 +28,7 @@ public class INVINCBUTTONSCRIPT : MonoBehaviour
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			// Same check as the health icon: the clone name must match and POWERactivated must be
 			// 0.
-			if (Physics.Raycast(ray, out rayCastHit) && ((UnityEngine.Object) rayCastHit.transform).name == "invincibilitypic(Clone)" && PlayerPrefs.GetInt("POWERactivated") == 0)
+			if (Physics.Raycast(ray, out rayCastHit) && rayCastHit.transform.name == "invincibilitypic(Clone)" && PlayerPrefs.GetInt("POWERactivated") == 0)
 			{
 				Gingyscript.INVINCactive = true;
 				destroyurself();

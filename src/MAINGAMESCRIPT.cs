@@ -1,8 +1,6 @@
 using System;
-using Boo.Lang;
 using UnityEngine.UI;
 using UnityEngine;
-using Any = System.Object;
 using Boo.Lang.Runtime;
 
 [Serializable]
@@ -25,7 +23,7 @@ public class MAINGAMESCRIPT : MonoBehaviour
 	public virtual void updatescore()
 	{
 		score++;
-		score2dtext.text = ((string) RuntimeServices.op_Addition("Score: ", score.ToString()));
+		score2dtext.text = RuntimeServices.op_Addition("Score: ", score.ToString());
 	}
 
 	public virtual void Gameover()

@@ -11,7 +11,7 @@ public class lighningscript : MonoBehaviour {
 	{
 		animator = (Animator)GetComponent ("Animator");
 	// Reads the SpriteRenderer on this same object, replacing any inspector value.
-	lightningsprite = GetComponent<SpriteRenderer> () as SpriteRenderer;
+	lightningsprite = GetComponent<SpriteRenderer> ();
 	}
 	
 	// Use this for initialization
