@@ -38,20 +38,20 @@ public class B1EBALL : MonoBehaviour {
 		{
 			
 			// Falls 15 units per second; at 60 fps that is 0.25 per frame.
-			float downspeed1 = SELF.transform.position.y - 15 * Time.deltaTime;
-			Vector3 downspeed2 = SELF.transform.position;
-			downspeed2.y = downspeed1;
-			SELF.transform.position = downspeed2;
+			float y = SELF.transform.position.y - 15 * Time.deltaTime;
+			Vector3 position = SELF.transform.position;
+			position.y = y;
+			SELF.transform.position = position;
 		}
 		
 		//Eball start to move left
 		
 		if (Eballmove == true)
 		{
-			float speed1 = SELF.transform.position.x - speed2 * Time.deltaTime;
-			Vector3 speed3 = SELF.transform.position;
-			speed3.x = speed1;
-			SELF.transform.position = speed3;
+			float x = SELF.transform.position.x - speed2 * Time.deltaTime;
+			Vector3 position = SELF.transform.position;
+			position.x = x;
+			SELF.transform.position = position;
 		}
 		
 		

@@ -40,10 +40,10 @@ public class CANDYSPEED : MonoBehaviour {
 		speed1 = gingyscript.speed2;
 		
 		
-		float speed2 = transform.position.x - speed1 * Time.deltaTime;
-		Vector3 speed3 = transform.position;
-		speed3.x = speed2;
-		transform.position = speed3;
+		float x = transform.position.x - speed1 * Time.deltaTime;
+		Vector3 position = transform.position;
+		position.x = x;
+		transform.position = position;
 		
 		}
 		
@@ -60,10 +60,10 @@ public class CANDYSPEED : MonoBehaviour {
 
 			//when the object touches the player, the object stops move,
 			
-			float speed2 = transform.position.x - 0 * Time.deltaTime;
-			Vector3 speed3 = transform.position;
-			speed3.x = speed2;
-			transform.position = speed3;
+			float x = transform.position.x - 0 * Time.deltaTime;
+			Vector3 position = transform.position;
+			position.x = x;
+			transform.position = position;
 			
 			shouldMove = false;
 	
